@@ -88,7 +88,7 @@ public class CartridgeScript : MonoBehaviour {
 	
 		//If no code has been set then do a default.
 		if(PlayerPrefs.HasKey("Adventure1")){
-			adventureCode = PlayerPrefs.GetString("Adventure1");
+			adventureCode = PlayerPrefs.GetString("Adventure1").Substring(0, 36);
 		}
 		else{
 			adventureCode = "000000000000000000000000000000000000";

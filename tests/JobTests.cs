@@ -170,6 +170,7 @@ public class JobTests
 		Environment.SetEnvironmentVariable("ADVENTURE_SERVER_URL", "http://127.0.0.1:1/add?");
 		Player.Open(3);
 		Player.Run("click Upload");
+		Player.Run("click Upload");
 		Assert.Equal(new string('3', 36) + "111", PlayerPrefs.GetString("Adventure1"));
 		Assert.Contains("There was an error posting the adventure", output.ToString());
 		Assert.Equal(3, Application.loadedLevel);
