@@ -24,9 +24,7 @@ public class CursorScript : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI () {
-		bool boolean = true;
-		
-		if(showOriginal == boolean)
+		if(showOriginal)
 				GUI.DrawTexture(new Rect(Input.mousePosition.x-cursorSizeX+cursorSizeX/2,Screen.height - Input.mousePosition.y-cursorSizeY+cursorSizeY/2,cursorSizeX,cursorSizeY),originalCursor);
 	}
 	
