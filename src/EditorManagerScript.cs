@@ -204,8 +204,7 @@ public class EditorManagerScript : MonoBehaviour
 			text = "222222222222222222222222222222222222111";
 		}
 		int num = 0;
-		string text2 = string.Empty;
-		text2 = RuntimeServices.op_Addition(string.Empty, text[num]);
+		string text2 = RuntimeServices.op_Addition(string.Empty, text[num]);
 		int tileMode = int.Parse(text2);
 		TileScript tileScript = (TileScript)Tile1.GetComponent(typeof(TileScript));
 		tileScript.TileMode = tileMode;
